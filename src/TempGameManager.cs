@@ -162,7 +162,7 @@ public class TempGameManager : MonoBehaviour
         {
             // Only this level shortens the camera's far clip plane to 60 units. Every other level
             // keeps the value set on the camera in the inspector.
-            MainCameraObj.GetComponent<Camera>().far = 60f;
+            MainCameraObj.GetComponent<Camera>().farClipPlane = 60f;
             Env1.gameObject.SetActive(true);
             Invoke("TurnToStatic", 3f);
 
