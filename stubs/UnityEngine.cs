@@ -251,9 +251,13 @@ namespace UnityEngine
         public static void Advance(float seconds)
         {
             time += seconds;
-            while (pending.Count > 0 && pending.Min(call => call.due) <= time)
+            while (pending.Count > 0)
             {
                 var call = pending.OrderBy(entry => entry.due).First();
+                if (call.due > time)
+                {
+                    return;
+                }
                 pending.Remove(call);
                 call.behaviour.Run(call.methodName);
             }
