@@ -364,7 +364,7 @@ public class TempGameManager : MonoBehaviour
             cameraObj.transform.parent = null;
             Control.transform.parent = null;
             Control.transform.localPosition = Player_Positions_AcordToLevel[1];
-            RenderSettings.skybox = Skybox_According_To_Level[1];
+            RenderSettings.skybox = Skybox_According_To_Level[0];
             
             EnemyAI.ActiveRange = 80f;
         }

@@ -22,7 +22,7 @@ public class TempGameManagerTests
     [InlineData(12, 1, 11, 0)]
     [InlineData(13, 3, 12, 2)]
     [InlineData(14, 2, 13, 1)]
-    [InlineData(15, 1, 1, 1)]
+    [InlineData(15, 1, 1, 0)]
     [InlineData(16, 3, 14, 2)]
     public void LevelSetsUpItsEnvironmentLevelObjectStartAndSky(int level, int env, int position, int sky)
     {
