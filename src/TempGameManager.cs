@@ -66,10 +66,10 @@ public class TempGameManager : MonoBehaviour
     private void TurnToStatic(GameObject obj)
     {
 
-        var list = obj.GetComponentsInChildren<MeshCollider>();
-        for (int i = 0; i < list.Length; i++)
+        var meshColliders = obj.GetComponentsInChildren<MeshCollider>();
+        for (int i = 0; i < meshColliders.Length; i++)
         {
-            list[i].transform.gameObject.isStatic = true;
+            meshColliders[i].transform.gameObject.isStatic = true;
         }
     }
 
@@ -392,14 +392,14 @@ public class TempGameManager : MonoBehaviour
     {
         // The world position and rotation passed here are overwritten by the local resets that
         // follow. They only matter for the frame of creation.
-        GameObject newPlayer = Instantiate(InstantiateEnv1, new Vector3(0, 0, 0), transform.rotation);
-        newPlayer.transform.parent = Env1.transform;
+        GameObject newEnv = Instantiate(InstantiateEnv1, new Vector3(0, 0, 0), transform.rotation);
+        newEnv.transform.parent = Env1.transform;
         // After parenting, position, rotation and scale are reset to identity, so the copy lines
         // up exactly with its parent. For example, a parent at (10, 0, 5) puts the copy at world
         // (10, 0, 5).
-        newPlayer.transform.localPosition = Vector3.zero;
-        newPlayer.transform.localEulerAngles = Vector3.zero;
-        newPlayer.transform.localScale = new Vector3(1, 1, 1);
+        newEnv.transform.localPosition = Vector3.zero;
+        newEnv.transform.localEulerAngles = Vector3.zero;
+        newEnv.transform.localScale = new Vector3(1, 1, 1);
     }
     /// <summary>
     /// Creates a copy of InstantiateEnv2 under Env2Parent, with local position, rotation and scale
@@ -407,11 +407,11 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env2Instantiation()
     {
-        GameObject newPlayer = Instantiate(InstantiateEnv2, new Vector3(0, 0, 0), transform.rotation);
-        newPlayer.transform.parent = Env2Parent.transform;
-        newPlayer.transform.localPosition = Vector3.zero;
-        newPlayer.transform.localEulerAngles = Vector3.zero;
-        newPlayer.transform.localScale = new Vector3(1, 1, 1);
+        GameObject newEnv = Instantiate(InstantiateEnv2, new Vector3(0, 0, 0), transform.rotation);
+        newEnv.transform.parent = Env2Parent.transform;
+        newEnv.transform.localPosition = Vector3.zero;
+        newEnv.transform.localEulerAngles = Vector3.zero;
+        newEnv.transform.localScale = new Vector3(1, 1, 1);
     }
     /// <summary>
     /// Creates a copy of InstantiateEnv3 under Env3Parent, with local position, rotation and scale
@@ -419,11 +419,11 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env3Instantiation()
     {
-        GameObject newPlayer = Instantiate(InstantiateEnv3, new Vector3(0, 0, 0), transform.rotation);
-        newPlayer.transform.parent = Env3Parent.transform;
-        newPlayer.transform.localPosition = Vector3.zero;
-        newPlayer.transform.localEulerAngles = Vector3.zero;
-        newPlayer.transform.localScale = new Vector3(1, 1, 1);
+        GameObject newEnv = Instantiate(InstantiateEnv3, new Vector3(0, 0, 0), transform.rotation);
+        newEnv.transform.parent = Env3Parent.transform;
+        newEnv.transform.localPosition = Vector3.zero;
+        newEnv.transform.localEulerAngles = Vector3.zero;
+        newEnv.transform.localScale = new Vector3(1, 1, 1);
     }
 
     /// <summary>
