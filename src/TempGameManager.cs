@@ -392,14 +392,14 @@ public class TempGameManager : MonoBehaviour
     {
         // The world position and rotation passed here are overwritten by the local resets that
         // follow. They only matter for the frame of creation.
-        GameObject newEnv = Instantiate(InstantiateEnv1, new Vector3(0, 0, 0), transform.rotation);
+        GameObject newEnv = Instantiate(InstantiateEnv1, Vector3.zero, transform.rotation);
         newEnv.transform.parent = Env1.transform;
         // After parenting, position, rotation and scale are reset to identity, so the copy lines
         // up exactly with its parent. For example, a parent at (10, 0, 5) puts the copy at world
         // (10, 0, 5).
         newEnv.transform.localPosition = Vector3.zero;
         newEnv.transform.localEulerAngles = Vector3.zero;
-        newEnv.transform.localScale = new Vector3(1, 1, 1);
+        newEnv.transform.localScale = Vector3.one;
     }
     /// <summary>
     /// Creates a copy of InstantiateEnv2 under Env2Parent, with local position, rotation and scale
@@ -407,11 +407,11 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env2Instantiation()
     {
-        GameObject newEnv = Instantiate(InstantiateEnv2, new Vector3(0, 0, 0), transform.rotation);
+        GameObject newEnv = Instantiate(InstantiateEnv2, Vector3.zero, transform.rotation);
         newEnv.transform.parent = Env2Parent.transform;
         newEnv.transform.localPosition = Vector3.zero;
         newEnv.transform.localEulerAngles = Vector3.zero;
-        newEnv.transform.localScale = new Vector3(1, 1, 1);
+        newEnv.transform.localScale = Vector3.one;
     }
     /// <summary>
     /// Creates a copy of InstantiateEnv3 under Env3Parent, with local position, rotation and scale
@@ -419,11 +419,11 @@ public class TempGameManager : MonoBehaviour
     /// </summary>
     void Env3Instantiation()
     {
-        GameObject newEnv = Instantiate(InstantiateEnv3, new Vector3(0, 0, 0), transform.rotation);
+        GameObject newEnv = Instantiate(InstantiateEnv3, Vector3.zero, transform.rotation);
         newEnv.transform.parent = Env3Parent.transform;
         newEnv.transform.localPosition = Vector3.zero;
         newEnv.transform.localEulerAngles = Vector3.zero;
-        newEnv.transform.localScale = new Vector3(1, 1, 1);
+        newEnv.transform.localScale = Vector3.one;
     }
 
     /// <summary>

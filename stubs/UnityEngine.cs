@@ -287,6 +287,11 @@ namespace UnityEngine
             get { return new Vector3(0, 0, 0); }
         }
 
+        public static Vector3 one
+        {
+            get { return new Vector3(1, 1, 1); }
+        }
+
         public override string ToString()
         {
             return "(" + x + ", " + y + ", " + z + ")";
