@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
-using UnityEngine.SceneManagement;
 /// <summary>
 /// This Is Main Controller Of the Game
 /// </summary>

@@ -348,19 +348,3 @@ namespace UnityEngine
         public static Material skybox;
     }
 }
-
-// The script imports these two namespaces and uses nothing from them. A namespace with no type in it
-// does not reach another assembly, so each holds one empty internal class.
-namespace UnityEngine.Advertisements
-{
-    internal static class Placeholder
-    {
-    }
-}
-
-namespace UnityEngine.SceneManagement
-{
-    internal static class Placeholder
-    {
-    }
-}
